@@ -46,8 +46,6 @@ public class VcpReportingReportsMenuContributor : IMenuContributor
         // A menu group is added per report group each time this runs, including groups that hold
         // no reports.
         context.Menu.AddGroup(new ApplicationMenuGroup(group.Name, group.GetDisplayName().Localize(stringLocalizerFactory)));
-            
-        var resource = context.GetLocalizer<VcpReportingUiResource>();
 
         // Reuses an existing group item of the same name under Reports, so two groups sharing a
         // name merge into one entry.
