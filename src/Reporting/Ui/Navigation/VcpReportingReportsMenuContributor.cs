@@ -34,8 +34,7 @@ public class VcpReportingReportsMenuContributor : IMenuContributor
                 
             foreach (var report in group.Reports)
             {
-                // The group item built above is passed as the viewer parameter, so each report
-                // lands under its group item inside Reports, not under the viewer entry.
+                // Each report lands under its group item inside Reports, not under the viewer entry.
                 AddReportMenu(reportDesignerMenu, reportGroupMenu, group, report, stringLocalizerFactory);
             }
         }
@@ -93,13 +92,13 @@ public class VcpReportingReportsMenuContributor : IMenuContributor
 
     private static void AddReportMenu(
         ApplicationMenuItem reportDesignerMenu,
-        ApplicationMenuItem reportViewerMenu,
+        ApplicationMenuItem reportGroupMenu,
         VcpReportGroup group,
         IVcpReport report,
         IStringLocalizerFactory stringLocalizerFactory)
     {
         AddMenu(
-            reportViewerMenu,
+            reportGroupMenu,
             report.Name,
             report.GetDisplayName().Localize(stringLocalizerFactory),
             $"/vcp/reporting/viewer/{report.Name}",
