@@ -1,12 +1,12 @@
+using Ixtetor.Vcp.Reporting.Ui.Navigation;
+
 namespace Ixtetor.Vcp.UI.Navigation;
 
 public static class VcpReportingApplicationMenuExtensions
 {
     public static ApplicationMenuItem GetReportsMenu(this ApplicationMenu applicationMenu)
     {
-        // Must equal ReportingMenuNames.Reports; the literal is repeated here rather than using
-        // the constant.
-        return applicationMenu.GetMenuItem("VcpReporting.Reports");
+        return applicationMenu.GetMenuItem(ReportingMenuNames.Reports);
     }
     
     public static ApplicationMenuItem GetVcpReporting(this ApplicationMenu applicationMenu)
